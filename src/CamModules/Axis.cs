@@ -36,8 +36,7 @@ namespace PreVid.CamModules
 		}
 
 		/// <summary>
-		/// The recording URL comes from the Camera* settings, not the Axis_* settings used by
-		/// VideoStreamUrl, the preview and TestConnection.
+		/// The recording URL is VideoStreamUrl, built from the Axis_* settings.
 		/// </summary>
 		public void PrepareRecording(string fileName)
 		{
@@ -49,7 +48,7 @@ namespace PreVid.CamModules
 
 			// Fetches RTSP over TCP instead of UDP.
 			argument.Append(" -rtsp_transport tcp");
-			argument.AppendFormat(" -i rtsp://{0}:{1}@{2}:{3}/{4}", Properties.Settings.Default.CameraUsername, Properties.Settings.Default.CameraPassword, Properties.Settings.Default.CameraIP, Properties.Settings.Default.CameraPort, Properties.Settings.Default.CameraStreamURL);
+			argument.AppendFormat(" -i {0}", VideoStreamUrl);
 			// Maps the first two input streams, expected to be video (0) and audio (1), to the
 			// output.
 			argument.AppendFormat(" -map 0:0 -map 0:1 -c:v:0 copy");

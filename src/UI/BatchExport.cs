@@ -1,5 +1,4 @@
 using Infralution.Localization;
-using PreVid.Common;
 using PreVid.Media;
 using System;
 using System.Collections.Generic;

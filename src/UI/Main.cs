@@ -1,5 +1,4 @@
 using log4net;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using PreVid.CamModules;
 using PreVid.Media;

@@ -1,0 +1,13 @@
+namespace PreVid.UI
+{
+    partial class AboutBoxEN
+    {
+        private void InitializeTexts()
+        {
+            this.lbVersion.Text = "Version";
+            this.lbDescription.Text = "Lecture recording: the presenter's screen and an IP camera at once.";
+            this.Name = "AboutBoxEN";
+            this.Text = "About";
+        }
+    }
+}
