@@ -122,7 +122,7 @@ namespace PreVid.CamModules
 		/// </summary>
 		public bool TestConnection()
 		{
-			var argument = string.Format("--spider -t 1 --timeout=5 {0}",VideoStreamUrl);
+			var argument = string.Format("--spider -t 1 --timeout=5 {0}", MjpegStreamUrl);
 			Process probeProcess = new Process();
 			probeProcess.StartInfo = new ProcessStartInfo()
 			{

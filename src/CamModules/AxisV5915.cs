@@ -54,7 +54,7 @@ namespace PreVid.CamModules
 			argument.Append("-loglevel info -y");
 
 			argument.Append(" -rtsp_transport tcp");
-			// Unlike Axis, the recording uses the same URL as VideoStreamUrl, built from the
+			// The recording uses the same URL as VideoStreamUrl, built from the
 			// AxisV5915_* settings.
 			argument.AppendFormat(" -i {0}", VideoStreamUrl);
 			// Maps the first two input streams, expected to be video (0) and audio (1), to the

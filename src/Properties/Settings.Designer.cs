@@ -12,6 +12,19 @@ namespace PreVid.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a value it has not read or set as empty text, which reads back as "" and
+        /// loses the default; each value is set to itself first, so that all are written.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsPropertyValue value in PropertyValues)
+            {
+                value.PropertyValue = value.PropertyValue;
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool UpdateSettings

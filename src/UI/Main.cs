@@ -496,11 +496,11 @@ namespace PreVid.UI
                 // The suffix counts existing files that start with the minute prefix and an
                 // underscore, plus one. For example, two matching files give "prefix(3)". The
                 // result is a full path without an extension; each source appends its own ending.
-                return String.Format("{2}\\{0}({1})", prefix, f.Length + 1, Settings.Default.CommonDefaultFolder);
+                return Path.Combine(Settings.Default.CommonDefaultFolder, String.Format("{0}({1})", prefix, f.Length + 1));
             }
             else
             {
-                return String.Format("{0}\\{1}", Settings.Default.CommonDefaultFolder, prefix);
+                return Path.Combine(Settings.Default.CommonDefaultFolder, prefix);
             }
         }
 
