@@ -107,6 +107,9 @@ namespace PreVid.Media
 					probeProcess = null;
 					return "";
 				}
+				// Without a timeout, WaitForExit also waits until the redirected output has been read
+				// to its end, so that no line is missed below.
+				probeProcess.WaitForExit();
 				probeProcess.Close();
 				// Each line already ends in "\n", added by the output handler.
 				result = String.Join("", outputLines);

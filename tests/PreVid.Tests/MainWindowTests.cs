@@ -10,6 +10,12 @@ namespace PreVid.Tests
     [Collection("UI")]
     public class MainWindowTests
     {
+        public MainWindowTests()
+        {
+            // The upgrade at the first start reloads the saved settings over those set here.
+            Settings.Default.UpdateSettings = false;
+        }
+
         [Theory]
         [InlineData("AndroidIPWebcam", typeof(AndroidIPWebcam))]
         [InlineData("Axis", typeof(Axis))]
