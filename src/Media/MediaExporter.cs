@@ -88,7 +88,7 @@ namespace PreVid.Media
 			_mediaDuration = allStreams.Where(x => x.Duration.TotalSeconds > 0).OrderBy(x => x.Duration).First().Duration;
 			argsString.AppendFormat("-y -i \"{0}\" -i \"{1}\"", this._mediaFile.Path, this._mediaFileScreen.Path);
 			// Audio comes from _mediaFile (input 0) and video from _mediaFileScreen (input 1).
-			argsString.Append(" -map 0:a -map 1:v -c:a:0 libvo_aacenc -c:v:1 copy");
+			argsString.Append(" -map 0:a -map 1:v -c:a:0 aac -c:v:1 copy");
 
 			argsString.AppendFormat(" \"{0}\"", _outputFile);
 

@@ -100,7 +100,7 @@ namespace PreVid.UI {
 
                 // "exp.mp4" matches neither input suffix, so earlier outputs in the folder are
                 // never paired.
-                string outputFile = sourceDir.FullName + "\\" + kvp.Key + "_exp.mp4";
+                string outputFile = Path.Combine(sourceDir.FullName, kvp.Key + "_exp.mp4");
 
                 this.mediaExporter = new MediaExporter(mfCamera, mfScreen, this.bwBatch, outputFile);
 
