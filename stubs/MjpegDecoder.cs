@@ -61,7 +61,10 @@ namespace MjpegProcessor
                             frame.WriteByte((byte)value);
                             if (previous == 0xFF && value == 0xD9)
                             {
-                                Bitmap bitmap = new Bitmap(new MemoryStream(frame.ToArray()));
+                                // A 32-bit copy: Mono's PictureBox does not draw the 24-bit picture a JPEG decodes to.
+                                Bitmap bitmap;
+                                using (Bitmap decoded = new Bitmap(new MemoryStream(frame.ToArray())))
+                                    bitmap = new Bitmap(decoded);
                                 frame = null;
                                 value = -1;
                                 context.Post(state => RaiseFrameReady((Bitmap)state), bitmap);

@@ -125,6 +125,8 @@ namespace PreVid.UI
                 this.cbMicrophoneBoost.Checked = true;
             }
 
+            // The worker shows each level through BeginInvoke, which needs the window handle.
+            this.CreateHandle();
             this.bwLevel.RunWorkerAsync();
         }
 
