@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using PreVid.Media;
 using PreVid.UI;
 using Xunit;
@@ -143,19 +142,13 @@ namespace PreVid.Tests
             File.Copy(screen, Path.Combine(folder, "c_prezentace.mp4"));
             File.Copy(screen, Path.Combine(folder, "noseparator.mp4"));
 
-            var closer = new Timer { Interval = 200 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => !(f is BatchExport)).ToList())
-                    open.Close();
-            };
-            closer.Start();
             using (var batch = new BatchExport(folder, ExportType.PresentationWithAudio))
+            using (var closer = new DialogCloser(batch))
             {
                 batch.ShowDialog();
                 Assert.Equal("1", batch.Controls["lbRecordsCount"].Text);
+                Assert.Equal(1, closer.Closed);
             }
-            closer.Stop();
 
             Assert.Equal(new[] { "a_exp.mp4", "a_kamera.mp4", "a_prezentace.mp4", "b_kamera.mp4", "c_exp.mp4", "c_prezentace.mp4", "noseparator.mp4" },
                 Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
