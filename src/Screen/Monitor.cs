@@ -1,5 +1,5 @@
+using System;
 using System.Drawing;
-using System.Linq;
 
 namespace PreVid.Screen
 {
@@ -18,16 +18,11 @@ namespace PreVid.Screen
         }
 
         /// <summary>
-        /// The number the thumbnail shows: the trailing digits of the device name ("\\.\DISPLAY2"
-        /// gives "2"), else its place among all screens, counted from 1.
+        /// The number the thumbnail shows: the screen's place among all screens, counted from 1.
         /// </summary>
         public string DeviceNumber
         {
-            get
-            {
-                string digits = new string(DeviceName.Reverse().TakeWhile(char.IsDigit).Reverse().ToArray());
-                return digits.Length > 0 ? digits : (System.Array.IndexOf(System.Windows.Forms.Screen.AllScreens, Screen) + 1).ToString();
-            }
+            get { return (Array.FindIndex(System.Windows.Forms.Screen.AllScreens, s => s.DeviceName == DeviceName) + 1).ToString(); }
         }
 
         public Monitor(Rectangle rectangle, System.Windows.Forms.Screen screen)

@@ -83,7 +83,9 @@ namespace PreVid.UI
             textFormat.LineAlignment = StringAlignment.Center;
 
             // Drawing through CreateGraphics is not kept, so the thumbnails are redrawn from
-            // OnPaint and after each click.
+            // OnPaint and after each click. The panel paints its own background first, so that it
+            // does not cover them afterwards.
+            panel1.Update();
             Graphics g = panel1.CreateGraphics();
             g.Clear(this.BackColor);
 
