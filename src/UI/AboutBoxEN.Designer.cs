@@ -4,7 +4,7 @@ namespace PreVid.UI
     {
         private void InitializeTexts()
         {
-            this.lbVersion.Text = "Version";
+            this.lbVersion.Text = this.lbVersion.Text.Replace("Verze", "Version");
             this.lbDescription.Text = "Lecture recording: the presenter's screen and an IP camera at once.";
             this.Name = "AboutBoxEN";
             this.Text = "About";

@@ -8,7 +8,6 @@ namespace PreVid.UI
         public AboutBoxEN()
         {
             InitializeTexts();
-            lbVersion.Text += " " + System.Windows.Forms.Application.ProductVersion;
         }
     }
 }

@@ -40,7 +40,7 @@ namespace PreVid.Tests
             return path;
         }
 
-        private static byte[] Run(string program, string arguments)
+        internal static byte[] Run(string program, string arguments)
         {
             var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             var output = new MemoryStream();

@@ -25,13 +25,7 @@ namespace PreVid.Tests
 
         public static string StreamTypes(string file)
         {
-            var probe = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries stream=codec_type -of csv=p=0 \"" + file + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            string output = probe.StandardOutput.ReadToEnd();
-            probe.WaitForExit();
+            string output = System.Text.Encoding.ASCII.GetString(ExportTests.Run("ffprobe", "-v error -show_entries stream=codec_type -of csv=p=0 \"" + file + "\""));
             return string.Join(",", output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
