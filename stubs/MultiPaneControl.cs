@@ -1,5 +1,6 @@
 // Stand-in for Kerido.Controls (MultiPaneControl, MultiPanePage), which no registry serves:
-// a container that shows only its selected page.
+// a container that shows only its selected page; a page gets the whole area when added, as the
+// designer's ResumeLayout(false) leaves its docking undone under Mono.
 using System.Windows.Forms;
 
 namespace Kerido.Controls
@@ -34,6 +35,7 @@ namespace Kerido.Controls
         {
             base.OnControlAdded(e);
             e.Control.Dock = DockStyle.Fill;
+            e.Control.Bounds = DisplayRectangle;
             e.Control.Visible = e.Control == selectedPage;
         }
     }
