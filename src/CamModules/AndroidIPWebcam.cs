@@ -160,6 +160,7 @@ namespace PreVid.CamModules
 			probeProcess.Start();
 			string output = probeProcess.StandardError.ReadToEnd();
 			probeProcess.WaitForExit();
+			probeProcess.Dispose();
 			if (output.Contains(@"200 OK") && output.Contains(@"Remote file exists."))
 				return true;
 			return false;
@@ -179,7 +180,13 @@ namespace PreVid.CamModules
 			if (_processCamera != null)
 			{
 				_processCamera.Kill();
+				_processCamera.Dispose();
 				_processCamera = null;
+			}
+			if (_swCamera != null)
+			{
+				_swCamera.Close();
+				_swCamera = null;
 			}
 		}
 	}

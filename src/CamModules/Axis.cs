@@ -138,6 +138,7 @@ namespace PreVid.CamModules
 			probeProcess.Start();
 			string output = probeProcess.StandardError.ReadToEnd();
 			probeProcess.WaitForExit();
+			probeProcess.Dispose();
 			if (  output.Contains(@"200 OK") && output.Contains(@"Remote file exists."))
 				return true;
 			return false;
@@ -157,7 +158,13 @@ namespace PreVid.CamModules
 			if (_processCamera != null)
 			{
 				_processCamera.Kill();
+				_processCamera.Dispose();
 				_processCamera = null;
+			}
+			if (_swCamera != null)
+			{
+				_swCamera.Close();
+				_swCamera = null;
 			}
 		}
 	}

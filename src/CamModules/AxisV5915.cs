@@ -118,6 +118,7 @@ namespace PreVid.CamModules
 				_processCamera.Dispose();
 			}
 			_processCamera = null;
+			isRecording = false;
 		}
 
 		/// <summary>
@@ -142,6 +143,7 @@ namespace PreVid.CamModules
 			probeProcess.Start();
 			string output = probeProcess.StandardError.ReadToEnd();
 			probeProcess.WaitForExit();
+			probeProcess.Dispose();
 			if (output.Contains(@"200 OK"))
 				return true;
 			return false;
@@ -155,7 +157,7 @@ namespace PreVid.CamModules
 
 		/// <summary>
 		/// Errors from Kill, such as the process having already exited, are swallowed, and the
-		/// reference is always cleared.
+		/// process and its input are always released.
 		/// </summary>
 		public void KillRecording()
 		{
@@ -168,8 +170,14 @@ namespace PreVid.CamModules
 				{}
 				finally
 				{
+					_processCamera.Dispose();
 					_processCamera = null;
 				}
+			}
+			if (_swCamera != null)
+			{
+				_swCamera.Close();
+				_swCamera = null;
 			}
 		}
 	}

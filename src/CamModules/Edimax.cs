@@ -55,7 +55,13 @@ namespace PreVid.CamModules
             if (_processCamera != null)
             {
                 _processCamera.Kill();
+                _processCamera.Dispose();
                 _processCamera = null;
+            }
+            if (_swCamera != null)
+            {
+                _swCamera.Close();
+                _swCamera = null;
             }
         }
 
@@ -147,6 +153,7 @@ namespace PreVid.CamModules
             }
 
             _processCamera = null;
+            isRecording = false;
         }
 
         public bool TestConnection()
@@ -170,6 +177,7 @@ namespace PreVid.CamModules
             // pipe from filling and blocking both processes.
             string error = pWget.StandardError.ReadToEnd();
             pWget.WaitForExit();
+            pWget.Dispose();
 
             // Both texts must appear: the HTTP 200 status line and wget's message that the remote
             // file exists.

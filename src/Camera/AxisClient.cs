@@ -94,15 +94,15 @@ namespace PreVid.Camera
 
         public void GotoPresetPosition(string positionName)
         {
-            GetResponse("com/ptz.cgi?gotoserverpresetname=" + positionName);
+            GetResponse("com/ptz.cgi?gotoserverpresetname=" + Uri.EscapeDataString(positionName));
         }
         public void SetNewPresetPosition(string positionName)
         {
-            GetResponse("com/ptzconfig.cgi?setserverpresetname=" + positionName);
+            GetResponse("com/ptzconfig.cgi?setserverpresetname=" + Uri.EscapeDataString(positionName));
         }
         public void DeletePresetPosition(string positionName)
         {
-            GetResponse("com/ptzconfig.cgi?removeserverpresetname=" + positionName);
+            GetResponse("com/ptzconfig.cgi?removeserverpresetname=" + Uri.EscapeDataString(positionName));
         }
 
         public void SetPan(int pan)
@@ -132,7 +132,7 @@ namespace PreVid.Camera
 
         public void SetParameter(string parameterName, string value)
         {
-            GetResponse("param.cgi?action=update&usergroup=admin&" + parameterName + "=" + value);
+            GetResponse("param.cgi?action=update&usergroup=admin&" + parameterName + "=" + Uri.EscapeDataString(value));
         }
 
         public Dictionary<string, string> GetAudioValues()
@@ -189,6 +189,9 @@ namespace PreVid.Camera
             }
             catch (WebException ex)
             {
+                // An HTTP error carries its own response, which holds a connection until closed.
+                if (ex.Response != null)
+                    ex.Response.Close();
                 Console.WriteLine(ex);
             }
             return null;
