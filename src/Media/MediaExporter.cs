@@ -88,7 +88,7 @@ namespace PreVid.Media
 			_mediaDuration = allStreams.Where(x => x.Duration.TotalSeconds > 0).OrderBy(x => x.Duration).First().Duration;
 			argsString.AppendFormat("-y -i \"{0}\" -i \"{1}\"", this._mediaFile.Path, this._mediaFileScreen.Path);
 			// Audio comes from _mediaFile (input 0) and video from _mediaFileScreen (input 1).
-			argsString.Append(" -map 0:a -map 1:v -c:a:0 aac -c:v:1 copy");
+			argsString.Append(" -map 0:a -map 1:v -c:a:0 aac -c:v:0 copy");
 
 			argsString.AppendFormat(" \"{0}\"", _outputFile);
 
@@ -245,12 +245,13 @@ namespace PreVid.Media
 		}
 
 		/// <summary>
-		/// Writing "q" to ffmpeg's stdin makes it stop encoding and close the output. This needs a
-		/// RunCommand in progress; _process is null before the first one.
+		/// Writing "q" to ffmpeg's stdin makes it stop encoding and close the output. Outside a
+		/// RunCommand _process is null and there is nothing to stop.
 		/// </summary>
 		public void StopExport()
 		{
-			_process.StandardInput.Write("q");
+			if (_process != null)
+				_process.StandardInput.Write("q");
 		}
 
 		/// <summary>
@@ -279,6 +280,7 @@ namespace PreVid.Media
 				_process.BeginErrorReadLine();
 				_process.WaitForExit();
 			}
+			_process = null;
 		}
 		
 		/// <summary>
@@ -295,7 +297,10 @@ namespace PreVid.Media
 				int timeStart = value.IndexOf("time=") + 5; //"time=": 5 characters
 				int timeEnd = value.IndexOf(" ", timeStart);
 				string durationString = value.Substring(timeStart, timeEnd - timeStart).Trim();
-				var durationParsed = TimeSpan.Parse(durationString);
+				// Early status lines may give the time as "N/A"; they report nothing.
+				TimeSpan durationParsed;
+				if (!TimeSpan.TryParse(durationString, CultureInfo.InvariantCulture, out durationParsed))
+					return;
 
 				int percentage = (int)Math.Round(durationParsed.TotalSeconds / _mediaDuration.TotalSeconds * 100);
 				//report progress to worker

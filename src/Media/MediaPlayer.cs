@@ -31,7 +31,7 @@ namespace PreVid.Media
 					FileName = @"lib/ffplay.exe",
 					CreateNoWindow = true,
 					UseShellExecute = false,
-					Arguments = string.Format("-i \"{0}\" -x 720 -y 576 -autoexit", _mediaFile.Path, stream.Index),
+					Arguments = string.Format("-i \"{0}\" -vst {1} -x 720 -y 576 -autoexit", _mediaFile.Path, stream.Index),
 				};
 				_processes.Add(p);
 			}
