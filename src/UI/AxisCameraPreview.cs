@@ -32,7 +32,8 @@ namespace PreVid.UI
         private string username;
         private string password;
 
-        private bool closing;
+        private volatile bool closing;
+        private System.Net.WebRequest levelRequest;
 
         /// <summary>
         /// Each Init step below calls the camera through _client, so the client must be created
@@ -240,7 +241,7 @@ namespace PreVid.UI
             
             var worker = sender as BackgroundWorker;
 
-            var webRequest = _client.GetChunked();
+            var webRequest = this.levelRequest = _client.GetChunked();
 
             byte[] buffer = new byte[8192];
             string chunk = null;
@@ -248,56 +249,62 @@ namespace PreVid.UI
 
             int read = 0;
             StringBuilder sb = new StringBuilder();
-            var response = webRequest.GetResponse();
-            using (var stream = response.GetResponseStream())
+            try
             {
-                do
+                var response = webRequest.GetResponse();
+                using (var stream = response.GetResponseStream())
                 {
-                    // Cancellation is only seen between reads, so a close waits until the next
-                    // chunk arrives.
-                    if (worker.CancellationPending)
+                    do
                     {
-                        response.Close();
-                        e.Cancel = true;
-                        // Releases the spin loop in AxisCameraPreview_FormClosing. This is only
-                        // set on the cancel path.
-                        this.closing = true;
-                        break;
-                    }
-                    read = stream.Read(buffer, 0, buffer.Length);
-                    if (read != 0)
-                    {
-                        chunk = Encoding.ASCII.GetString(buffer, 0, read);
-                        sb.Append(chunk);
-                        // BeginInvoke needs a concrete delegate type, hence updateInputGain. Chunk
-                        // is passed as an argument rather than captured because the loop
-                        // overwrites it before the UI thread runs the callback.
-                        this.BeginInvoke(new updateInputGain(strValue => 
+                        // Cancellation is seen between reads; FormClosing also aborts the request,
+                        // which ends a read that waits for the next chunk.
+                        if (worker.CancellationPending)
                         {
-                            // Only the text after the first '(' in this read is used. The second
-                            // comma-separated field must parse as a 16-bit integer, or Convert
-                            // throws.
-                            int p = strValue.IndexOf('(');
-                            if (p > -1)
+                            response.Close();
+                            e.Cancel = true;
+                            break;
+                        }
+                        read = stream.Read(buffer, 0, buffer.Length);
+                        if (read != 0)
+                        {
+                            chunk = Encoding.ASCII.GetString(buffer, 0, read);
+                            sb.Append(chunk);
+                            // BeginInvoke needs a concrete delegate type, hence updateInputGain. Chunk
+                            // is passed as an argument rather than captured because the loop
+                            // overwrites it before the UI thread runs the callback.
+                            this.BeginInvoke(new updateInputGain(strValue => 
                             {
-
-                                int value = Convert.ToInt16(strValue.Substring(p).Split(',')[1].Trim());
-                                // Maps -40..0 to 0..40 to match progressBar1.Maximum of 40. For
-                                // example, -12 gives 28. Readings at or below -40 show 0.
-                                if (value > -40)
+                                // Only the text after the first '(' in this read is used. A read that
+                                // ends before the second comma-separated field is whole shows nothing.
+                                int p = strValue.IndexOf('(');
+                                string[] fields = p > -1 ? strValue.Substring(p).Split(',') : null;
+                                short level;
+                                if (fields != null && fields.Length > 2 && short.TryParse(fields[1].Trim(), out level))
                                 {
-                                    value = 40 + value;
-                                }
-                                else
-                                {
-                                    value = 0;
-                                }
-                                this.progressBar1.Value = value;
-                            }
-                        }), chunk);
-                    }
 
-                } while (read > 0);
+                                    int value = level;
+                                    // Maps -40..0 to 0..40 to match progressBar1.Maximum of 40. For
+                                    // example, -12 gives 28. Readings at or below -40 show 0.
+                                    if (value > -40)
+                                    {
+                                        value = 40 + value;
+                                    }
+                                    else
+                                    {
+                                        value = 0;
+                                    }
+                                    this.progressBar1.Value = value;
+                                }
+                            }), chunk);
+                        }
+
+                    } while (read > 0);
+                }
+            }
+            finally
+            {
+                // Releases the spin loop in AxisCameraPreview_FormClosing, however the stream ends.
+                this.closing = true;
             }
         }
 
@@ -309,8 +316,11 @@ namespace PreVid.UI
          
 
                 this.bwLevel.CancelAsync();
+                // Aborting the request ends a read that waits for a chunk which may never come.
+                if (this.levelRequest != null)
+                    this.levelRequest.Abort();
 
-                // Blocks the UI thread until bwLevel_DoWork observes the cancel request.
+                // Blocks the UI thread until bwLevel_DoWork has ended.
                 while(!this.closing) {
                 }
             }

@@ -145,6 +145,7 @@ namespace PreVid.UI {
             this.Controls.Add(this.label1);
             this.Name = "BatchExport";
             this.Load += new System.EventHandler(this.BatchExport_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BatchExport_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -34,6 +34,17 @@ namespace PreVid.UI {
         }
 
         /// <summary>
+        /// Closing the window while the export runs stops it as Cancel does; the window closes
+        /// when the worker has finished.
+        /// </summary>
+        private void BatchExport_FormClosing(object sender, FormClosingEventArgs e) {
+            if(this.bwBatch.IsBusy) {
+                e.Cancel = true;
+                if(!this._stopFlag) btCancel_Click(sender, e);
+            }
+        }
+
+        /// <summary>
         /// StopExport ends the running export; without it the worker would notice cancellation only
         /// after the current pair finishes.
         /// </summary>
@@ -161,14 +172,17 @@ namespace PreVid.UI {
                 this.pbSingle.Value = progressPercentage;
                 lbProgressPercentageSingle.Text = String.Format("{0}%", progressPercentage);
 
-                pbBatch.Value = (this.overallPercentage + progressPercentage) / this.filePairs.Count;
+                // A pair's last report can arrive after the worker has already counted the pair.
+                pbBatch.Value = Math.Min(100, (this.overallPercentage + progressPercentage) / this.filePairs.Count);
                 lbProgressPercentageBatch.Text = String.Format("{0}%", pbBatch.Value);
             }
         }
 
         private void bwBatch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            // Depends on _stopFlag, which only the Cancel button sets.
-            if(!this._stopFlag) {
+            // A failed export shows its error; otherwise the message depends on _stopFlag, which
+            // only the Cancel button sets.
+            if(e.Error != null) MessageBox.Show(this, e.Error.Message);
+            else if(!this._stopFlag) {
                 this.pbBatch.Value = this.pbSingle.Value = 100;
                 this.lbProgressPercentageBatch.Text = this.lbProgressPercentageSingle.Text = "100%";
 

@@ -161,6 +161,8 @@ namespace PreVid.UI
             btCamera.Enabled = false;
             btPreferences.Enabled = false;
             pnRecordStartInfo.Visible = false;
+            // Each check starts anew: a source counts as connected only once this check finds it.
+            cameraConnected = screenConnected = false;
 
             // Neither source is selected, so there is nothing to check and recording stays
             // disabled.
@@ -313,6 +315,12 @@ namespace PreVid.UI
                         ShowInfoRecording();
                     }));
                 });
+                // A start that throws (no ffmpeg, a failing camera) shows the start error.
+                task.ContinueWith(t =>
+                {
+                    log.Error("The recording did not start", t.Exception);
+                    Invoke(new MethodInvoker(ShowErrorStart));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             else if (State == RecdordingState.Recording)
             {
@@ -482,6 +490,8 @@ namespace PreVid.UI
         void StartScreenRecording()
         {
             _processScreen.Start();
+            // ffmpeg's status lines are read off, so that a full pipe never blocks the capture.
+            _processScreen.BeginErrorReadLine();
             // StandardInput is available only after Start, so it is taken here rather than in
             // PrepareScreenRecording.
             _swScreen = _processScreen.StandardInput;
@@ -490,11 +500,11 @@ namespace PreVid.UI
         private string GetBaseFileName()
         {
             string prefix = DateTime.Now.ToString("yyyyMMdd_HHmm");
-            string[] f = Directory.GetFiles(Settings.Default.CommonDefaultFolder, prefix + "_*.*", SearchOption.TopDirectoryOnly);
+            string[] f = Directory.GetFiles(Settings.Default.CommonDefaultFolder, prefix + "*.*", SearchOption.TopDirectoryOnly);
             if (f.Length > 0)
             {
-                // The suffix counts existing files that start with the minute prefix and an
-                // underscore, plus one. For example, two matching files give "prefix(3)". The
+                // The suffix counts existing files that start with the minute prefix, suffixed
+                // ones included, plus one. For example, two matching files give "prefix(3)". The
                 // result is a full path without an extension; each source appends its own ending.
                 return Path.Combine(Settings.Default.CommonDefaultFolder, String.Format("{0}({1})", prefix, f.Length + 1));
             }
@@ -639,6 +649,7 @@ namespace PreVid.UI
                     mfVideo.KillProcess();
                     bwTestAppConnection.ReportProgress(45);
                 }
+                mfVideo.Dispose();
                 mfVideo = null;
             }
             if (Settings.Default.CommonCaptureScreen)

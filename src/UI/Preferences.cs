@@ -104,6 +104,12 @@ namespace PreVid.UI
                 // Drawn last so the number sits on top of the selection fill.
                 g.DrawString(monitor.DeviceNumber, font, textBrush, rect, textFormat);
             }
+            g.Dispose();
+            pen.Dispose();
+            font.Dispose();
+            textBrush.Dispose();
+            selectedBrush.Dispose();
+            textFormat.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs e)
