@@ -1,7 +1,11 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
+using System.Windows.Forms;
 using PreVid.Camera;
+using PreVid.CamModules;
+using PreVid.Properties;
+using PreVid.UI;
 using Xunit;
 
 namespace PreVid.Tests
@@ -79,6 +83,19 @@ namespace PreVid.Tests
             Assert.Equal("10", client.GetAudioValues()["AudioSource.A0.InputGain"]);
             client.SetParameter("AudioSource.A0.InputGain", "0");
             Assert.Equal("0", client.GetAudioValues()["AudioSource.A0.InputGain"]);
+        }
+
+        [Fact]
+        public void TheCameraWindowClosesWhileItsLevelMeterRuns()
+        {
+            Settings.Default.Axis_IP = "localhost";
+            var preview = new AxisCameraPreview(new Axis(), "localhost", "root", "");
+            preview.Show();
+            ProgressBar level = PreferencesTests.Field<ProgressBar>(preview, "progressBar1");
+            MainWindowTests.WaitFor(() => level.Value > 0);
+            Assert.True(level.Value > 0);
+            preview.Close();
+            Assert.True(preview.IsDisposed);
         }
 
         [Fact]

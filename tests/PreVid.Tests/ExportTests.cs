@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using PreVid.Media;
 using PreVid.UI;
 using Xunit;
@@ -123,6 +126,27 @@ namespace PreVid.Tests
         }
 
         [Fact]
+        public void AStatusLineWithoutATimeReportsNothing()
+        {
+            var exporter = new MediaExporter(null, null, new BackgroundWorker { WorkerReportsProgress = true }, null);
+            var line = (DataReceivedEventArgs)Activator.CreateInstance(typeof(DataReceivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new object[] { "frame=    0 fps=0.0 q=0.0 size=       0kB time=N/A bitrate=N/A speed=N/A" }, null);
+            typeof(MediaExporter).GetMethod("probeProcess_ErrorDataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(exporter, new object[] { null, line });
+        }
+
+        [Fact]
+        public void PlayOpensAWindowForEachVideoStream()
+        {
+            string path = Path.Combine(folder, "two.mkv");
+            Run("ffmpeg", string.Format("-v error -y -i \"{0}\" -i \"{1}\" -map 0 -map 1:v -c copy \"{2}\"", camera, screen, path));
+            var player = new MediaPlayer(new MediaFile(path, true));
+            player.Play();
+            var processes = PreferencesTests.Field<List<Process>>(player, "_processes");
+            processes.ForEach(p => p.Kill());
+            Assert.Equal(2, processes.Select(p => p.StartInfo.Arguments).Distinct().Count());
+        }
+
+        [Fact]
         public void StreamInputArgumentSeeksIntoTheLongerInput()
         {
             MediaFile longer = new MediaFile(camera, true);
@@ -152,6 +176,43 @@ namespace PreVid.Tests
 
             Assert.Equal(new[] { "a_exp.mp4", "a_kamera.mp4", "a_prezentace.mp4", "b_kamera.mp4", "c_exp.mp4", "c_prezentace.mp4", "noseparator.mp4" },
                 Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
+        public void AFailedBatchIsNotReportedAsFinished()
+        {
+            using (var batch = new BatchExport(Path.Combine(folder, "missing"), ExportType.Pip))
+            using (var closer = new DialogCloser(batch))
+            {
+                batch.ShowDialog();
+                Assert.Equal(1, closer.Closed);
+                Assert.Equal(0, ((ProgressBar)batch.Controls["pbBatch"]).Value);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheBatchWindowStopsTheExportBeforeItCloses()
+        {
+            File.Copy(camera, Path.Combine(folder, "b_kamera.mp4"));
+            File.Copy(screen, Path.Combine(folder, "b_prezentace.mp4"));
+
+            using (var batch = new BatchExport(folder, ExportType.SideBySide))
+            using (var closer = new DialogCloser(batch))
+            using (var closeOnStart = new Timer { Interval = 50 })
+            {
+                closeOnStart.Tick += (s, e) =>
+                {
+                    if (batch.Controls["lbInputCamera"].Text.Length > 0)
+                    {
+                        closeOnStart.Stop();
+                        batch.Close();
+                    }
+                };
+                closeOnStart.Start();
+                batch.ShowDialog();
+                Assert.False(PreferencesTests.Field<BackgroundWorker>(batch, "bwBatch").IsBusy);
+                Assert.Equal(1, closer.Closed);
+            }
         }
     }
 }

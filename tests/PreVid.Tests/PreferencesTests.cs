@@ -18,7 +18,7 @@ namespace PreVid.Tests
     {
         private const string RegistryKey = "HKEY_CURRENT_USER\\Software\\screen-capture-recorder";
 
-        private static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
