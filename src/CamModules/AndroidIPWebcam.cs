@@ -125,7 +125,9 @@ namespace PreVid.CamModules
 		{
 			if (_swCamera != null)
 			{
-				_swCamera.Write("q");
+				// An ffmpeg that has already ended, as when the camera was lost, takes no "q".
+				if (!_processCamera.HasExited)
+					_swCamera.Write("q");
 				_swCamera.Close();
 			}
 			if (_processCamera != null)

@@ -140,8 +140,10 @@ namespace PreVid.CamModules
             if (_swCamera != null)
             {
                 // Sending "q" on stdin asks ffmpeg to stop and finish the file. WaitForExit then
-                // blocks until it has exited. KillRecording skips this request.
-                _swCamera.Write("q");
+                // blocks until it has exited. KillRecording skips this request, and an ffmpeg that
+                // has already ended, as when the camera was lost, takes none.
+                if (!_processCamera.HasExited)
+                    _swCamera.Write("q");
                 _swCamera.Close();
             }
 

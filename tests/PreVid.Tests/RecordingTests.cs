@@ -58,6 +58,22 @@ namespace PreVid.Tests
         [InlineData(typeof(Axis))]
         [InlineData(typeof(AxisV5915))]
         [InlineData(typeof(Edimax))]
+        public void StopEndsARecordingWhoseCameraIsGone(Type moduleType)
+        {
+            Settings s = Settings.Default;
+            s.Android_IP = s.Axis_IP = s.AxisV5915_IP = s.Edimax_IP = "camera.invalid";
+            ICamModule module = (ICamModule)Activator.CreateInstance(moduleType);
+            module.PrepareRecording(Path.Combine(Path.GetTempPath(), "rec_" + Guid.NewGuid().ToString("N")));
+            module.StartRecording();
+            Assert.True(PreferencesTests.Field<Process>(module, "_processCamera").WaitForExit(10000));
+            module.StopRecording();
+        }
+
+        [Theory]
+        [InlineData(typeof(AndroidIPWebcam))]
+        [InlineData(typeof(Axis))]
+        [InlineData(typeof(AxisV5915))]
+        [InlineData(typeof(Edimax))]
         public void TestConnectionFindsTheCameraOnlyWhereItIs(Type moduleType)
         {
             ICamModule module = (ICamModule)Activator.CreateInstance(moduleType);
