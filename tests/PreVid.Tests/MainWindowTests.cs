@@ -103,6 +103,7 @@ namespace PreVid.Tests
         {
             Settings s = Settings.Default;
             s.CommonCaptureCamera = false;
+            s.CommonCaptureScreen = true;
             s.CommonDefaultFolder = Path.GetTempPath();
             string directory = Directory.GetCurrentDirectory();
             using (Main main = new Main())

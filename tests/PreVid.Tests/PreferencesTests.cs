@@ -99,6 +99,8 @@ namespace PreVid.Tests
                 {
                     CultureManager.ApplicationUICulture = original;
                 }
+                // The input check ends while the window is there: its results start the camera timer.
+                MainWindowTests.WaitFor(() => main.Controls["btPreferences"].Enabled);
             }
         }
     }
