@@ -269,13 +269,14 @@ namespace PreVid.UI
                         {
                             chunk = Encoding.ASCII.GetString(buffer, 0, read);
                             sb.Append(chunk);
-                            // BeginInvoke needs a concrete delegate type, hence updateInputGain. Chunk
-                            // is passed as an argument rather than captured because the loop
-                            // overwrites it before the UI thread runs the callback.
+                            // BeginInvoke needs a concrete delegate type, hence updateInputGain.
+                            // Chunk is passed as an argument rather than captured because the
+                            // loop overwrites it before the UI thread runs the callback.
                             this.BeginInvoke(new updateInputGain(strValue => 
                             {
-                                // Only the text after the first '(' in this read is used. A read that
-                                // ends before the second comma-separated field is whole shows nothing.
+                                // Only the text after the first '(' in this read is used. A read
+                                // that ends before the second comma-separated field is whole
+                                // shows nothing.
                                 int p = strValue.IndexOf('(');
                                 string[] fields = p > -1 ? strValue.Substring(p).Split(',') : null;
                                 short level;
